@@ -7,7 +7,8 @@ namespace FSW
     internal static class Program
     {
         /// <summary>
-        /// Runs the main window on the folder given as the first argument, or on the current folder.
+        /// Runs the main window on the folder given as the first argument, or on the current
+        /// folder.
         /// </summary>
         [STAThread]
         private static void Main(string[] args)

@@ -14,12 +14,14 @@ namespace FSW
         private static extern int rename(string oldPath, string newPath);
 
         /// <summary>
-        /// The main window lists a new file as Created and its rename as "old full path -> new name".
+        /// The main window lists a new file as Created and its rename as "old full path -> new
+        /// name".
         /// </summary>
         [Fact]
         public void MainFormListsCreateAndRename()
         {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
             var a = Path.Combine(folder, "a.txt");
             using (var form = new MainForm(folder))
             {
@@ -27,13 +29,14 @@ namespace FSW
                 File.WriteAllText(a, "x");
                 rename(a, Path.Combine(folder, "b.txt"));
                 var items = form.List.Items.Cast<Modification>();
-                for (var i = 0; i < 100 && !items.Any(m => m.Action == "Renamed"); i++)
+                for (var i = 0; i < 100 && items.Count(m => m.Action != "Changed") < 2; i++)
                 {
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
                 Assert.Contains(items, m => m.Action == "Created" && m.Description == a);
-                Assert.Contains(items, m => m.Action == "Renamed" && m.Description == a + " -> b.txt");
+                Assert.Contains(items,
+                    m => m.Action == "Renamed" && m.Description == a + " -> b.txt");
             }
         }
 
