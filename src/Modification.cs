@@ -75,7 +75,7 @@ namespace FSW
                         this.RenamedEventArgs.OldFullPath,
                         new FileInfo(this.RenamedEventArgs.FullPath).Name);
                 }
-                return this.ErrorEventArgs.ToString();
+                return this.ErrorEventArgs.GetException().Message;
             }
         }
  

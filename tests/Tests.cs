@@ -41,9 +41,11 @@ namespace FSW
         }
 
         [Fact]
-        public void ErrorRecordHasActionError()
+        public void ErrorRecordHasActionErrorAndMessage()
         {
-            Assert.Equal("Error", new Modification(new ErrorEventArgs(new IOException())).Action);
+            var error = new Modification(new ErrorEventArgs(new IOException("lost")));
+            Assert.Equal("Error", error.Action);
+            Assert.Equal("lost", error.Description);
         }
     }
 }
